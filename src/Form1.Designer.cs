@@ -66,6 +66,10 @@ namespace paypal
 
         private void Form1_Load(object sender, EventArgs e)
         {
+            // Mono makes a control's handle on the thread that first shows it, and the hidden progress bar
+            // is first shown by bgwDownload: make it here, so that its InvokeRequired sends the workers back to this thread.
+            IntPtr progressBarHandle = pbarCurrentStatus.Handle;
+
             // Create the Dymo Label COM objects to use to print
             DymoAddIn = new Dymo.DymoAddInClass();
             DymoLabels = new Dymo.DymoLabelsClass();
@@ -401,7 +405,6 @@ namespace paypal
                 {
                     changeProgressBar(i);
                     SetText("Downloading Transaction " + (i + 1) + " of " + numberTransactions);
-                    Application.DoEvents();
                     getTransactionDetails(transSearchRes.PaymentTransactions[i].TransactionID);
                 }
 
@@ -528,7 +531,6 @@ namespace paypal
                 ArrayList saveConfig = readDB("UPDATE configs SET lastDownloaded = '" + dtLastDownloaded.ToString() + "'");
 
                 SetText("Searching for new transactions");
-                Application.DoEvents();
 
                 currentlyDownloading = true;
                 downloadOrders(lastDownload);
@@ -1014,7 +1016,7 @@ namespace paypal
         private void bSearch_Click(object sender, EventArgs e)
         {
 
-            searchSQL = " WHERE (PaymentDate >= #" + dtpFromDate.Value.Day + "/" + dtpFromDate.Value.Month + "/" + dtpFromDate.Value.Year + " 00:00:00# AND PaymentDate <= #" + dtpToDate.Value.Day + "/" + dtpToDate.Value.Month + "/" + dtpToDate.Value.Year + " 23:59:59#)";
+            searchSQL = " WHERE (PaymentDate >= #" + dtpFromDate.Value.Month + "/" + dtpFromDate.Value.Day + "/" + dtpFromDate.Value.Year + " 00:00:00# AND PaymentDate <= #" + dtpToDate.Value.Month + "/" + dtpToDate.Value.Day + "/" + dtpToDate.Value.Year + " 23:59:59#)";
             searchTOP = "";
 
             if (tbLookFor.Text != "")

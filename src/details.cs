@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace paypal
+{
+    public partial class details : Form
+    {
+        public details()
+        {
+            InitializeComponent();
+        }
+    }
+}
