@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -76,11 +75,11 @@ namespace paypal.Tests
         public void ShowLast100ShowsTheNewestHundredAndShowAllEvery()
         {
             Form1 form = Downloaded(Enumerable.Range(0, 101)
-                .Select(i => Payment("T" + i, DateTime.Now.AddMinutes(-25).AddSeconds(i), "Ann", "Archer", "Widget")).ToArray());
+                .Select(i => Payment("T" + i, DateTime.Now.AddMinutes(-25).AddSeconds(i), "P" + i, "Archer", "Widget")).ToArray());
             Click(form, "bShowLast100");
             Assert.AreEqual(100, Grid(form).Rows.Count);
-            Assert.AreEqual("T100", Rows(form, "SELECT TransactionID FROM transactions WHERE ID = " + Grid(form)[0, 0].Value).Cast<object[]>().Single()[0]);
-            Assert.AreEqual("T1", Rows(form, "SELECT TransactionID FROM transactions WHERE ID = " + Grid(form)[0, 99].Value).Cast<object[]>().Single()[0]);
+            Assert.AreEqual("p100@example.org", Grid(form)["Payer", 0].Value);
+            Assert.AreEqual("p1@example.org", Grid(form)["Payer", 99].Value);
             Click(form, "bShowAll");
             Assert.AreEqual(101, Grid(form).Rows.Count);
         }
@@ -105,22 +104,26 @@ namespace paypal.Tests
             StringAssert.StartsWith("2 Transaction(s) Downloaded (", Status(form));
             Assert.AreEqual(2, Grid(form).Rows.Count);
             Download(form);
-            Assert.AreEqual(2, Rows(form, "SELECT ID FROM transactions").Count);
-            Assert.AreEqual(3, Rows(form, "SELECT Name FROM PaymentItemType").Count);
+            Assert.AreEqual(2, form.readDB("SELECT ID FROM transactions").Count);
+            Assert.AreEqual(3, form.readDB("SELECT Name FROM PaymentItemType").Count);
             Download(form);
             StringAssert.StartsWith("No new transactions to download (", Status(form));
         }
 
         [Test]
-        public void PauseDownloadsStopsTheTimer()
+        public void PauseButtonsStopAndRestartTheirTimers()
         {
             Form1 form = Start();
-            Click(form, "bPauseDownloads");
-            Assert.IsFalse(Get<Timer>(form, "tDownload").Enabled);
-            Assert.AreEqual("Resume Downloads", Get<Button>(form, "bPauseDownloads").Text);
-            Click(form, "bPauseDownloads");
-            Assert.IsTrue(Get<Timer>(form, "tDownload").Enabled);
-            Assert.AreEqual("Pause Downloads", Get<Button>(form, "bPauseDownloads").Text);
+            foreach (string part in new[] { "Downloads", "Printing" })
+            {
+                Timer timer = Get<Timer>(form, part == "Downloads" ? "tDownload" : "tPrint");
+                Click(form, "bPause" + part);
+                Assert.IsFalse(timer.Enabled);
+                Assert.AreEqual("Resume " + part, Get<Button>(form, "bPause" + part).Text);
+                Click(form, "bPause" + part);
+                Assert.IsTrue(timer.Enabled);
+                Assert.AreEqual("Pause " + part, Get<Button>(form, "bPause" + part).Text);
+            }
         }
 
         // Printing
@@ -139,7 +142,7 @@ namespace paypal.Tests
             StringAssert.Contains("[item] Widget (2 items)" + NL, label);
             StringAssert.Contains("[buyerid] buyerA" + NL, label);
             StringAssert.Contains("[transactionId] A" + NL, label);
-            Assert.AreEqual(new[] { true, false }, Rows(form, "SELECT Printed FROM transactions ORDER BY ID").Cast<object[]>().Select(r => r[0]).ToArray());
+            Assert.AreEqual(new[] { true, false }, form.readDB("SELECT Printed FROM transactions ORDER BY ID").Cast<object[]>().Select(r => r[0]).ToArray());
 
             PrintNext(form);
             StringAssert.Contains("[transactionId] B" + NL, printed.ToString().Substring(label.Length));
@@ -155,18 +158,6 @@ namespace paypal.Tests
             form.showBuyerId = form.showItem = form.showTransactionId = false;
             PrintNext(form);
             StringAssert.Contains("[item] " + NL + "[buyerid] " + NL + "[transactionId] " + NL, printed.ToString());
-        }
-
-        [Test]
-        public void PausePrintingStopsTheTimer()
-        {
-            Form1 form = Start();
-            Click(form, "bPausePrinting");
-            Assert.IsFalse(Get<Timer>(form, "tPrint").Enabled);
-            Assert.AreEqual("Resume Printing", Get<Button>(form, "bPausePrinting").Text);
-            Click(form, "bPausePrinting");
-            Assert.IsTrue(Get<Timer>(form, "tPrint").Enabled);
-            Assert.AreEqual("Pause Printing", Get<Button>(form, "bPausePrinting").Text);
         }
 
         [Test]

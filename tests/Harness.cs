@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -117,11 +116,6 @@ namespace paypal.Tests
         protected static string Status(Form1 form)
         {
             return Get<Label>(form, "lStatus").Text;
-        }
-
-        protected static ArrayList Rows(Form1 form, string sql)
-        {
-            return form.readDB(sql);
         }
 
         protected static PaymentTransactionType Payment(string id, DateTime date, string first, string last, params string[] items)
