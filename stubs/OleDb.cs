@@ -61,12 +61,14 @@ namespace System.Data.OleDb
 
         public OleDbDataReader ExecuteReader()
         {
+            SqliteCommand command = new SqliteCommand(ToSqlite(sql), connection.sqlite);
             try
             {
-                return new OleDbDataReader(new SqliteCommand(ToSqlite(sql), connection.sqlite).ExecuteReader());
+                return new OleDbDataReader(command, command.ExecuteReader());
             }
             catch (SqliteException e)
             {
+                command.Dispose();
                 throw new OleDbException(e);
             }
         }
@@ -97,10 +99,12 @@ namespace System.Data.OleDb
 
     public class OleDbDataReader
     {
+        private readonly SqliteCommand command;
         private readonly SqliteDataReader reader;
 
-        internal OleDbDataReader(SqliteDataReader reader)
+        internal OleDbDataReader(SqliteCommand command, SqliteDataReader reader)
         {
+            this.command = command;
             this.reader = reader;
         }
 
@@ -122,6 +126,7 @@ namespace System.Data.OleDb
         public void Close()
         {
             reader.Close();
+            command.Dispose();
         }
 
         // DataTable.Load(reader) reads the SQLite reader itself.
