@@ -119,6 +119,11 @@ namespace paypal
 
             DataTable dt = queryDB(SQL);
 
+            if (dt == null)
+            {
+                return;
+            }
+
             dt.Columns.Add("Item(s)");
 
             foreach (DataRow dr in dt.Rows)
@@ -170,6 +175,10 @@ namespace paypal
                 Console.WriteLine(SQL);
                 Console.WriteLine("---------------------------------------");
             }
+            finally
+            {
+                dbConnection.Close();
+            }
 
             return dt;
         }
@@ -204,6 +213,10 @@ namespace paypal
                 Console.WriteLine("Error: {0}",e.Errors[0].Message);
                 Console.WriteLine(SQL);
                 Console.WriteLine("---------------------------------------");
+            }
+            finally
+            {
+                dbConnection.Close();
             }
             
 
@@ -325,7 +338,10 @@ namespace paypal
                 sql += "'" + safeSQL(paymentItemInfo.InvoiceID) + "',";
                 sql += "'" + safeSQL(paymentItemInfo.Custom) + "',";
                 sql += "'" + safeSQL(paymentItemInfo.Memo) + "',";
-                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PaymentItemInfo.Auction.BuyerID) + "'";
+                if (paymentItemInfo.Auction != null)
+                    sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PaymentItemInfo.Auction.BuyerID) + "'";
+                else
+                    sql += "''";
 
                 if (paymentItemInfo.PaymentItem != null)
                 {

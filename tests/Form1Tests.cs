@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using NUnit.Framework;
+using paypal.wrPaypal;
 
 namespace paypal.Tests
 {
@@ -30,6 +32,12 @@ namespace paypal.Tests
             Assert.AreEqual(2, grid.Rows.Count);
             Assert.AreEqual("bob@example.org", grid["Payer", 0].Value);
             Assert.AreEqual("Widget" + NL + "Gadget", grid["Item(s)", 1].Value);
+
+            form.Close();
+            File.WriteAllText(Path.Combine(Application.StartupPath, "data", "data.mdb"), "not a database");
+            form = Start();
+            Assert.IsTrue(form.Visible, "a database that can't be read still starts");
+            Assert.AreEqual(0, Grid(form).Rows.Count);
         }
 
         [Test]
@@ -97,9 +105,11 @@ namespace paypal.Tests
         [Test]
         public void DownloadStoresNewPaymentsOnce()
         {
+            PaymentTransactionType notAuctioned = Payment("B", DateTime.Now.AddMinutes(-10), "Bob", "Baker", "Sprocket");
+            notAuctioned.PaymentItemInfo.Auction = null;
             Form1 form = Downloaded(
                 Payment("A", DateTime.Now.AddMinutes(-20), "Ann", "Archer", "Widget", "Gadget"),
-                Payment("B", DateTime.Now.AddMinutes(-10), "Bob", "Baker", "Sprocket"),
+                notAuctioned,
                 Payment("OLD", DateTime.Now.AddMinutes(-40), "Old", "Order", "Anvil"));
             StringAssert.StartsWith("2 Transaction(s) Downloaded (", Status(form));
             Assert.AreEqual(2, Grid(form).Rows.Count);
