@@ -1,546 +1,1096 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
-using System.Threading;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using paypal.wrPaypal;
 using System.Collections.Generic;
-using System.Diagnostics;
 
 namespace paypal 
 {
     public partial class Form1 : Form
     {
-        private System.Windows.Forms.Timer tDownload;
-        private BackgroundWorker bgwDownload;
-        private BackgroundWorker bgwDGV;
-        private System.Windows.Forms.Timer tPrint;
-        private BackgroundWorker bgwPrint;
-        private Panel panel2;
-        private GroupBox groupBox3;
-        private Panel panel1;
-        private ComboBox TrayCmb;
-        private ComboBox ObjectNameCmb;
-        private PictureBox pictureBox1;
-        private Button bConfiguration;
-        private Button bPauseDownloads;
-        private GroupBox groupBox2;
-        private Label label1;
-        private ComboBox LabelWriterCmb;
-        private GroupBox groupBox1;
-        private Label lStatus;
-        private ProgressBar pbarCurrentStatus;
-        private DataGridView dgvTransactions;
-        private TableLayoutPanel tableLayoutPanel1;
-        private Panel panel3;
-        private Panel panel4;
-        private Button bPausePrinting;
-        private Button bShowHideSearch;
-        private GroupBox groupBox4;
-        private Label label3;
-        private ComboBox cbIn;
-        private TextBox tbLookFor;
-        private Label label2;
-        private Label label5;
-        private DateTimePicker dtpToDate;
-        private Label label4;
-        private DateTimePicker dtpFromDate;
-        private Button bSearch;
-        private Button bShowLast100;
-        private Button bShowAll;
+        #region Global Variables
 
-        public Dymo.IDymoAddIn4 DymoAddIn;
-        public Dymo.IDymoLabels DymoLabels;
-    
-        private delegate void SetTextCallback(string text);
-        private delegate void SetProgressBar(int numberTransactions);
-        private delegate void SetChangeProgressBar(int i);
-        private delegate void SetVisibilityProgressbar(bool show);
-        private delegate void SetRefreshDGV(DataTable dt);
-        private delegate void SetPrintTheLabel(string id, string returnAddress, string address, string itemString, string buyerId, string transactionId);
+        IContainer components = null;
 
-        private void InitializeComponent()
+        fConfiguration fConfig = null;
+
+        //Global Variables for Database
+        private string dbConnectionString = 
+            @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source="+System.Windows.Forms.Application.StartupPath+"\\data\\data.mdb";
+        
+        public string paypalLogin = null;
+
+        public string returnAddress =
+            "Example Traders" + System.Environment.NewLine +
+            "1 Sample Street, Sampleton AB1 2CD" + System.Environment.NewLine +
+            "Telephone 01632 960000";
+
+        public string logoLocation =
+            System.Windows.Forms.Application.StartupPath + "\\media\\logos\\sign\\Protect.BMP";
+        public bool showBuyerId = true;
+        public bool showItem = true;
+        public bool showTransactionId = true;
+
+        private string searchSQL = "";
+        private string searchTOP = "";
+
+
+        private int numberTransactions = 0;
+
+        private bool currentlyDownloading = false;
+        private bool everDownloaded = false;
+        private DateTime dtLastDownloaded = new DateTime();
+
+        private bool downloadsPaused = false;
+
+        private bool currentlyPrinting = false;
+
+        private bool printingPaused = false;
+
+        #endregion
+
+        #region Form Constructor
+
+        public Form1()
         {
-            this.components = new System.ComponentModel.Container();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
-            this.tDownload = new System.Windows.Forms.Timer(this.components);
-            this.bgwDownload = new System.ComponentModel.BackgroundWorker();
-            this.bgwDGV = new System.ComponentModel.BackgroundWorker();
-            this.tPrint = new System.Windows.Forms.Timer(this.components);
-            this.bgwPrint = new System.ComponentModel.BackgroundWorker();
-            this.panel2 = new System.Windows.Forms.Panel();
-            this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.bShowHideSearch = new System.Windows.Forms.Button();
-            this.bPausePrinting = new System.Windows.Forms.Button();
-            this.bConfiguration = new System.Windows.Forms.Button();
-            this.bPauseDownloads = new System.Windows.Forms.Button();
-            this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.label1 = new System.Windows.Forms.Label();
-            this.LabelWriterCmb = new System.Windows.Forms.ComboBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.lStatus = new System.Windows.Forms.Label();
-            this.pbarCurrentStatus = new System.Windows.Forms.ProgressBar();
-            this.panel1 = new System.Windows.Forms.Panel();
-            this.TrayCmb = new System.Windows.Forms.ComboBox();
-            this.ObjectNameCmb = new System.Windows.Forms.ComboBox();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.dgvTransactions = new System.Windows.Forms.DataGridView();
-            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.panel3 = new System.Windows.Forms.Panel();
-            this.panel4 = new System.Windows.Forms.Panel();
-            this.groupBox4 = new System.Windows.Forms.GroupBox();
-            this.bShowLast100 = new System.Windows.Forms.Button();
-            this.bShowAll = new System.Windows.Forms.Button();
-            this.bSearch = new System.Windows.Forms.Button();
-            this.label5 = new System.Windows.Forms.Label();
-            this.dtpToDate = new System.Windows.Forms.DateTimePicker();
-            this.label4 = new System.Windows.Forms.Label();
-            this.dtpFromDate = new System.Windows.Forms.DateTimePicker();
-            this.label3 = new System.Windows.Forms.Label();
-            this.cbIn = new System.Windows.Forms.ComboBox();
-            this.tbLookFor = new System.Windows.Forms.TextBox();
-            this.label2 = new System.Windows.Forms.Label();
-            this.panel2.SuspendLayout();
-            this.groupBox3.SuspendLayout();
-            this.groupBox2.SuspendLayout();
-            this.groupBox1.SuspendLayout();
-            this.panel1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvTransactions)).BeginInit();
-            this.tableLayoutPanel1.SuspendLayout();
-            this.panel3.SuspendLayout();
-            this.panel4.SuspendLayout();
-            this.groupBox4.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // tDownload
-            // 
-            this.tDownload.Enabled = true;
-            this.tDownload.Interval = 60000;
-            this.tDownload.Tick += new System.EventHandler(this.tDownload_Tick);
-            // 
-            // bgwDownload
-            // 
-            this.bgwDownload.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwDownload_DoWork);
-            // 
-            // bgwDGV
-            // 
-            this.bgwDGV.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwDGV_DoWork);
-            // 
-            // tPrint
-            // 
-            this.tPrint.Enabled = true;
-            this.tPrint.Interval = 5000;
-            this.tPrint.Tick += new System.EventHandler(this.tPrint_Tick);
-            // 
-            // bgwPrint
-            // 
-            this.bgwPrint.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwPrint_DoWork);
-            // 
-            // panel2
-            // 
-            this.panel2.Controls.Add(this.groupBox3);
-            this.panel2.Controls.Add(this.groupBox2);
-            this.panel2.Controls.Add(this.groupBox1);
-            this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel2.Location = new System.Drawing.Point(3, 478);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(752, 80);
-            this.panel2.TabIndex = 2;
-            // 
-            // groupBox3
-            // 
-            this.groupBox3.Controls.Add(this.bShowHideSearch);
-            this.groupBox3.Controls.Add(this.bPausePrinting);
-            this.groupBox3.Controls.Add(this.bConfiguration);
-            this.groupBox3.Controls.Add(this.bPauseDownloads);
-            this.groupBox3.Location = new System.Drawing.Point(216, 3);
-            this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new System.Drawing.Size(260, 72);
-            this.groupBox3.TabIndex = 2;
-            this.groupBox3.TabStop = false;
-            this.groupBox3.Text = " Options ";
-            // 
-            // bShowHideSearch
-            // 
-            this.bShowHideSearch.Location = new System.Drawing.Point(133, 43);
-            this.bShowHideSearch.Name = "bShowHideSearch";
-            this.bShowHideSearch.Size = new System.Drawing.Size(116, 21);
-            this.bShowHideSearch.TabIndex = 29;
-            this.bShowHideSearch.Tag = "visible";
-            this.bShowHideSearch.Text = "Hide Search";
-            this.bShowHideSearch.UseVisualStyleBackColor = true;
-            this.bShowHideSearch.Click += new System.EventHandler(this.button1_Click);
-            // 
-            // bPausePrinting
-            // 
-            this.bPausePrinting.Location = new System.Drawing.Point(133, 18);
-            this.bPausePrinting.Name = "bPausePrinting";
-            this.bPausePrinting.Size = new System.Drawing.Size(116, 21);
-            this.bPausePrinting.TabIndex = 28;
-            this.bPausePrinting.Text = "Pause Printing";
-            this.bPausePrinting.UseVisualStyleBackColor = true;
-            this.bPausePrinting.Click += new System.EventHandler(this.bPausePrinting_Click);
-            // 
-            // bConfiguration
-            // 
-            this.bConfiguration.Location = new System.Drawing.Point(11, 43);
-            this.bConfiguration.Name = "bConfiguration";
-            this.bConfiguration.Size = new System.Drawing.Size(116, 21);
-            this.bConfiguration.TabIndex = 27;
-            this.bConfiguration.Text = "Configuration";
-            this.bConfiguration.UseVisualStyleBackColor = true;
-            this.bConfiguration.Click += new System.EventHandler(this.bConfiguration_Click);
-            // 
-            // bPauseDownloads
-            // 
-            this.bPauseDownloads.Location = new System.Drawing.Point(11, 18);
-            this.bPauseDownloads.Name = "bPauseDownloads";
-            this.bPauseDownloads.Size = new System.Drawing.Size(116, 21);
-            this.bPauseDownloads.TabIndex = 0;
-            this.bPauseDownloads.Text = "Pause Downloads";
-            this.bPauseDownloads.UseVisualStyleBackColor = true;
-            this.bPauseDownloads.Click += new System.EventHandler(this.bPauseDownloads_Click);
-            // 
-            // groupBox2
-            // 
-            this.groupBox2.Controls.Add(this.label1);
-            this.groupBox2.Controls.Add(this.LabelWriterCmb);
-            this.groupBox2.Location = new System.Drawing.Point(2, 3);
-            this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(208, 72);
-            this.groupBox2.TabIndex = 1;
-            this.groupBox2.TabStop = false;
-            this.groupBox2.Text = " Dymo Printer ";
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(10, 17);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(120, 13);
-            this.label1.TabIndex = 24;
-            this.label1.Text = "Select Dymo Printer";
-            // 
-            // LabelWriterCmb
-            // 
-            this.LabelWriterCmb.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.LabelWriterCmb.FormattingEnabled = true;
-            this.LabelWriterCmb.Location = new System.Drawing.Point(10, 35);
-            this.LabelWriterCmb.Name = "LabelWriterCmb";
-            this.LabelWriterCmb.Size = new System.Drawing.Size(188, 21);
-            this.LabelWriterCmb.TabIndex = 23;
-            // 
-            // groupBox1
-            // 
-            this.groupBox1.Controls.Add(this.lStatus);
-            this.groupBox1.Controls.Add(this.pbarCurrentStatus);
-            this.groupBox1.Location = new System.Drawing.Point(482, 3);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(269, 72);
-            this.groupBox1.TabIndex = 0;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = " Current Status ";
-            // 
-            // lStatus
-            // 
-            this.lStatus.AutoSize = true;
-            this.lStatus.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lStatus.Location = new System.Drawing.Point(11, 18);
-            this.lStatus.Name = "lStatus";
-            this.lStatus.Size = new System.Drawing.Size(29, 13);
-            this.lStatus.TabIndex = 1;
-            this.lStatus.Text = "Idle";
-            // 
-            // pbarCurrentStatus
-            // 
-            this.pbarCurrentStatus.Location = new System.Drawing.Point(13, 37);
-            this.pbarCurrentStatus.Name = "pbarCurrentStatus";
-            this.pbarCurrentStatus.Size = new System.Drawing.Size(245, 16);
-            this.pbarCurrentStatus.TabIndex = 0;
-            this.pbarCurrentStatus.Visible = false;
-            // 
-            // panel1
-            // 
-            this.panel1.Controls.Add(this.TrayCmb);
-            this.panel1.Controls.Add(this.ObjectNameCmb);
-            this.panel1.Controls.Add(this.pictureBox1);
-            this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel1.Location = new System.Drawing.Point(0, 0);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(758, 65);
-            this.panel1.TabIndex = 1;
-            // 
-            // TrayCmb
-            // 
-            this.TrayCmb.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.TrayCmb.Items.AddRange(new object[] {
-            "Left Tray",
-            "Right Tray",
-            "Auto Switch"});
-            this.TrayCmb.Location = new System.Drawing.Point(715, 5);
-            this.TrayCmb.Name = "TrayCmb";
-            this.TrayCmb.Size = new System.Drawing.Size(128, 21);
-            this.TrayCmb.TabIndex = 24;
-            this.TrayCmb.Visible = false;
-            // 
-            // ObjectNameCmb
-            // 
-            this.ObjectNameCmb.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ObjectNameCmb.Location = new System.Drawing.Point(671, 32);
-            this.ObjectNameCmb.Name = "ObjectNameCmb";
-            this.ObjectNameCmb.Size = new System.Drawing.Size(172, 21);
-            this.ObjectNameCmb.TabIndex = 25;
-            this.ObjectNameCmb.Visible = false;
-            // 
-            // pictureBox1
-            // 
-            this.pictureBox1.Image = global::paypal.Properties.Resources.logo;
-            this.pictureBox1.Location = new System.Drawing.Point(4, 5);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(196, 57);
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-            this.pictureBox1.TabIndex = 0;
-            this.pictureBox1.TabStop = false;
-            // 
-            // dgvTransactions
-            // 
-            this.dgvTransactions.AllowUserToAddRows = false;
-            this.dgvTransactions.AllowUserToDeleteRows = false;
-            dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
-            this.dgvTransactions.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
-            this.dgvTransactions.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-            this.dgvTransactions.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
-            this.dgvTransactions.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
-            dataGridViewCellStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
-            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvTransactions.DefaultCellStyle = dataGridViewCellStyle2;
-            this.dgvTransactions.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgvTransactions.Location = new System.Drawing.Point(3, 68);
-            this.dgvTransactions.Name = "dgvTransactions";
-            this.dgvTransactions.ReadOnly = true;
-            this.dgvTransactions.RowHeadersVisible = false;
-            this.dgvTransactions.Size = new System.Drawing.Size(752, 321);
-            this.dgvTransactions.TabIndex = 0;
-            this.dgvTransactions.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTransactions_CellContentClick);
-            // 
-            // tableLayoutPanel1
-            // 
-            this.tableLayoutPanel1.ColumnCount = 1;
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Controls.Add(this.dgvTransactions, 0, 1);
-            this.tableLayoutPanel1.Controls.Add(this.panel3, 0, 0);
-            this.tableLayoutPanel1.Controls.Add(this.panel2, 0, 3);
-            this.tableLayoutPanel1.Controls.Add(this.panel4, 0, 2);
-            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel1.Margin = new System.Windows.Forms.Padding(0);
-            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.tableLayoutPanel1.RowCount = 4;
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 65F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 83F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 86F));
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(758, 561);
-            this.tableLayoutPanel1.TabIndex = 0;
-            // 
-            // panel3
-            // 
-            this.panel3.Controls.Add(this.panel1);
-            this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel3.Location = new System.Drawing.Point(0, 0);
-            this.panel3.Margin = new System.Windows.Forms.Padding(0);
-            this.panel3.Name = "panel3";
-            this.panel3.Size = new System.Drawing.Size(758, 65);
-            this.panel3.TabIndex = 3;
-            // 
-            // panel4
-            // 
-            this.panel4.Controls.Add(this.groupBox4);
-            this.panel4.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel4.Location = new System.Drawing.Point(0, 392);
-            this.panel4.Margin = new System.Windows.Forms.Padding(0);
-            this.panel4.Name = "panel4";
-            this.panel4.Size = new System.Drawing.Size(758, 83);
-            this.panel4.TabIndex = 4;
-            // 
-            // groupBox4
-            // 
-            this.groupBox4.Controls.Add(this.bShowLast100);
-            this.groupBox4.Controls.Add(this.bShowAll);
-            this.groupBox4.Controls.Add(this.bSearch);
-            this.groupBox4.Controls.Add(this.label5);
-            this.groupBox4.Controls.Add(this.dtpToDate);
-            this.groupBox4.Controls.Add(this.label4);
-            this.groupBox4.Controls.Add(this.dtpFromDate);
-            this.groupBox4.Controls.Add(this.label3);
-            this.groupBox4.Controls.Add(this.cbIn);
-            this.groupBox4.Controls.Add(this.tbLookFor);
-            this.groupBox4.Controls.Add(this.label2);
-            this.groupBox4.Location = new System.Drawing.Point(4, 5);
-            this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new System.Drawing.Size(750, 75);
-            this.groupBox4.TabIndex = 0;
-            this.groupBox4.TabStop = false;
-            this.groupBox4.Text = " Search Transactions ";
-            // 
-            // bShowLast100
-            // 
-            this.bShowLast100.Location = new System.Drawing.Point(642, 44);
-            this.bShowLast100.Name = "bShowLast100";
-            this.bShowLast100.Size = new System.Drawing.Size(98, 22);
-            this.bShowLast100.TabIndex = 10;
-            this.bShowLast100.Text = "Show Last 100";
-            this.bShowLast100.UseVisualStyleBackColor = true;
-            this.bShowLast100.Click += new System.EventHandler(this.bShowLast100_Click);
-            // 
-            // bShowAll
-            // 
-            this.bShowAll.Location = new System.Drawing.Point(642, 17);
-            this.bShowAll.Name = "bShowAll";
-            this.bShowAll.Size = new System.Drawing.Size(98, 22);
-            this.bShowAll.TabIndex = 9;
-            this.bShowAll.Text = "Show All";
-            this.bShowAll.UseVisualStyleBackColor = true;
-            this.bShowAll.Click += new System.EventHandler(this.bShowAll_Click);
-            // 
-            // bSearch
-            // 
-            this.bSearch.Location = new System.Drawing.Point(538, 44);
-            this.bSearch.Name = "bSearch";
-            this.bSearch.Size = new System.Drawing.Size(98, 22);
-            this.bSearch.TabIndex = 8;
-            this.bSearch.Text = "Search";
-            this.bSearch.UseVisualStyleBackColor = true;
-            this.bSearch.Click += new System.EventHandler(this.bSearch_Click);
-            // 
-            // label5
-            // 
-            this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(277, 49);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(49, 13);
-            this.label5.TabIndex = 7;
-            this.label5.Text = "To Date:";
-            // 
-            // dtpToDate
-            // 
-            this.dtpToDate.CustomFormat = "dd/mm/yyyy";
-            this.dtpToDate.Location = new System.Drawing.Point(328, 45);
-            this.dtpToDate.Name = "dtpToDate";
-            this.dtpToDate.Size = new System.Drawing.Size(200, 20);
-            this.dtpToDate.TabIndex = 6;
-            this.dtpToDate.Value = new System.DateTime(2006, 11, 15, 0, 0, 0, 0);
-            // 
-            // label4
-            // 
-            this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(10, 49);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(59, 13);
-            this.label4.TabIndex = 5;
-            this.label4.Text = "From Date:";
-            // 
-            // dtpFromDate
-            // 
-            this.dtpFromDate.CustomFormat = "dd/mm/yyyy";
-            this.dtpFromDate.Location = new System.Drawing.Point(73, 45);
-            this.dtpFromDate.Name = "dtpFromDate";
-            this.dtpFromDate.Size = new System.Drawing.Size(200, 20);
-            this.dtpFromDate.TabIndex = 4;
-            this.dtpFromDate.Value = new System.DateTime(2006, 11, 15, 0, 0, 0, 0);
-            // 
-            // label3
-            // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(348, 22);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(15, 13);
-            this.label3.TabIndex = 3;
-            this.label3.Text = "in";
-            // 
-            // cbIn
-            // 
-            this.cbIn.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbIn.FormattingEnabled = true;
-            this.cbIn.Items.AddRange(new object[] {
-            "Transaction ID",
-            "First Name",
-            "Last Name",
-            "Email",
-            "Postal Code"});
-            this.cbIn.Location = new System.Drawing.Point(369, 17);
-            this.cbIn.Name = "cbIn";
-            this.cbIn.Size = new System.Drawing.Size(121, 21);
-            this.cbIn.TabIndex = 2;
-            // 
-            // tbLookFor
-            // 
-            this.tbLookFor.Location = new System.Drawing.Point(72, 18);
-            this.tbLookFor.Name = "tbLookFor";
-            this.tbLookFor.Size = new System.Drawing.Size(270, 20);
-            this.tbLookFor.TabIndex = 1;
-            // 
-            // label2
-            // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(20, 22);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(49, 13);
-            this.label2.TabIndex = 0;
-            this.label2.Text = "Look for:";
-            // 
-            // Form1
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
-            this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(758, 561);
-            this.Controls.Add(this.tableLayoutPanel1);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.MinimumSize = new System.Drawing.Size(766, 595);
-            this.Name = "Form1";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "PayPal PrintMaster";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
-            this.panel2.ResumeLayout(false);
-            this.groupBox3.ResumeLayout(false);
-            this.groupBox2.ResumeLayout(false);
-            this.groupBox2.PerformLayout();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvTransactions)).EndInit();
-            this.tableLayoutPanel1.ResumeLayout(false);
-            this.panel3.ResumeLayout(false);
-            this.panel4.ResumeLayout(false);
-            this.groupBox4.ResumeLayout(false);
-            this.groupBox4.PerformLayout();
-            this.ResumeLayout(false);
-
+            InitializeComponent();
         }
 
-        protected override void Dispose(bool disposing)
+        #endregion
+
+        #region Functions
+
+        private void Form1_Load(object sender, EventArgs e)
         {
-            if (disposing && (components != null))
+            // Mono makes a control's handle on the thread that first shows it, and the hidden progress bar
+            // is first shown by bgwDownload: make it here, so that its InvokeRequired sends the workers back to this thread.
+            IntPtr progressBarHandle = pbarCurrentStatus.Handle;
+
+            // Create the Dymo Label COM objects to use to print
+            DymoAddIn = new Dymo.DymoAddInClass();
+            DymoLabels = new Dymo.DymoLabelsClass();
+            SetupLabelObject();
+            SetupLabelWriterSelection(true);
+
+            if (!loadConfig())
             {
-                components.Dispose();
+                fConfiguration fConfig = new fConfiguration();
+                fConfig.Show();
             }
-            base.Dispose(disposing);
+
+            cbIn.SelectedIndex = 0;
+
+            ArrayList downloadRange = readDB("SELECT TOP 1 PaymentDate FROM transactions ORDER BY PaymentDate");
+
+            if (downloadRange.Count == 0)
+            {
+                dtpFromDate.Value = System.DateTime.Now;
+                dtpFromDate.MinDate = System.DateTime.Now;
+                dtpFromDate.MaxDate = System.DateTime.Now;
+
+                dtpToDate.Value = System.DateTime.Now;
+                dtpToDate.MinDate = System.DateTime.Now;
+                dtpToDate.MaxDate = System.DateTime.Now;
+            }
+            else
+            {
+                Array vals = (Array)downloadRange[0];
+
+                dtpFromDate.Value = (DateTime)vals.GetValue(0);
+                dtpFromDate.MinDate = (DateTime)vals.GetValue(0);
+                dtpFromDate.MaxDate = System.DateTime.Now;
+
+                dtpToDate.Value = System.DateTime.Now;
+                dtpToDate.MinDate = (DateTime)vals.GetValue(0);
+                dtpToDate.MaxDate = System.DateTime.Now;
+            }
+
+            showData();
+        }
+
+        private void showData()
+        {
+            String SQL = "SELECT" + searchTOP + " ID,TransactionID,Payer,PaymentDate,GrossAmount,FeeAmount FROM transactions" + searchSQL + " ORDER BY PaymentDate DESC";
+            String itemString = "";
+
+            DataTable dt = queryDB(SQL);
+
+            if (dt == null)
+            {
+                return;
+            }
+
+            dt.Columns.Add("Item(s)");
+
+            foreach (DataRow dr in dt.Rows)
+            {
+                string TransactionID = dr["TransactionID"].ToString();
+                ArrayList itemList = readDB("SELECT Name FROM PaymentItemType WHERE TransactionID='"+safeSQL(TransactionID)+"'");
+
+                itemString = "";
+
+                 for (int count = 0; count < itemList.Count; count++)
+                 {
+                     Array itemVals = (Array)itemList[count];
+
+                     if(count > 0) {
+                         itemString += System.Environment.NewLine;
+                     }
+                     itemString += itemVals.GetValue(0).ToString();
+                 }
+
+                 dr["Item(s)"] = itemString;
+            }
+
+            refreshDGV(dt);
+        }
+
+        public DataTable queryDB(string SQL)
+        {
+            OleDbConnection dbConnection = new OleDbConnection(dbConnectionString);
+
+            OleDbCommand dbCommand =
+                new OleDbCommand(SQL, dbConnection);
+
+            DataTable dt = null;
+
+            try
+            {
+                dbConnection.Open();
+                OleDbDataReader reader = dbCommand.ExecuteReader();
+
+                dt = new DataTable();
+                dt.Load(reader);
+
+                reader.Close();
+                dbConnection.Close();
+            }
+            catch (OleDbException e)
+            {
+                Console.WriteLine("Error: {0}",e.Errors[0].Message);
+                Console.WriteLine(SQL);
+                Console.WriteLine("---------------------------------------");
+            }
+            finally
+            {
+                dbConnection.Close();
+            }
+
+            return dt;
+        }
+
+        public ArrayList readDB(string SQL)
+        {
+            ArrayList returnValues = new ArrayList();
+
+            OleDbConnection dbConnection = new OleDbConnection(dbConnectionString);
+
+            OleDbCommand dbCommand =
+                new OleDbCommand(SQL, dbConnection);
+
+            try
+            {
+                dbConnection.Open();
+                OleDbDataReader reader = dbCommand.ExecuteReader();
+
+                while (reader.Read())
+                {
+                    object[] values = new object[reader.FieldCount];
+
+                    reader.GetValues(values);
+                    returnValues.Add(values);
+                }
+
+                reader.Close();
+                dbConnection.Close();      
+            }
+            catch(OleDbException e)
+            {
+                Console.WriteLine("Error: {0}",e.Errors[0].Message);
+                Console.WriteLine(SQL);
+                Console.WriteLine("---------------------------------------");
+            }
+            finally
+            {
+                dbConnection.Close();
+            }
+            
+
+            return returnValues;
+        }
+
+        private void getTransactionDetails(String transactionId)
+        {
+            ArrayList exists = readDB("SELECT TransactionID FROM transactions WHERE TransactionID = '" + safeSQL(transactionId) + "'");
+            if (exists.Count == 0)
+            {
+                GetTransactionDetailsRequestType gtdReq = new GetTransactionDetailsRequestType();
+                GetTransactionDetailsResponseType gtdRes = new GetTransactionDetailsResponseType();
+                GetTransactionDetailsReq gtdr = new GetTransactionDetailsReq();
+                gtdReq.Version = "2.20";
+                gtdReq.TransactionID = transactionId;
+
+                gtdr.GetTransactionDetailsRequest = new GetTransactionDetailsRequestType();
+                gtdr.GetTransactionDetailsRequest = gtdReq;
+
+                PayPalAPISoapBinding service = new PayPalAPISoapBinding();
+                UserIdPasswordType credentials = new UserIdPasswordType();
+                credentials.Username = @"API_USERNAME";
+                credentials.Password = @"API_PASSWORD";
+                credentials.Signature = @"API_SIGNATURE";
+                credentials.Subject = paypalLogin;
+
+                service.Url = @"https://api-3t.paypal.com/2.0/";
+                service.RequesterCredentials = new CustomSecurityHeaderType();
+                service.RequesterCredentials.Credentials = new UserIdPasswordType();
+                service.RequesterCredentials.Credentials = credentials;
+
+                gtdRes = service.GetTransactionDetails(gtdr);
+
+                Console.WriteLine("Payer: " + gtdRes.PaymentTransactionDetails.PayerInfo.Payer);
+
+                string sql = "INSERT INTO transactions (";
+
+                sql += "TransactionID,ParentTransactionID,Payer,PayerID,PayerStatus,Salutation,FirstName,MiddleName,LastName,Suffix,";
+                sql += "Name,Street1,Street2,CityName,StateOrProvince,Country,CountryName,Phone,PostalCode,";
+                sql += "ContactPhone,ReceiptID,PaymentType,PaymentDate,GrossAmount,GrossAmountID,FeeAmount,SettleAmount,TaxAmount,InvoiceID,Custom,Mem,BuyerID";
+
+                sql += ") VALUES (";
+
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PaymentInfo.TransactionID) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PaymentInfo.ParentTransactionID) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.Payer) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.PayerID) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.PayerStatus.ToString()) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.PayerName.Salutation) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.PayerName.FirstName) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.PayerName.MiddleName) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.PayerName.LastName) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.PayerName.Suffix) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.Address.Name) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.Address.Street1) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.Address.Street2) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.Address.CityName) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.Address.StateOrProvince) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.Address.Country.ToString()) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.Address.CountryName) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.Address.Phone) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.Address.PostalCode) + "',";
+                sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PayerInfo.ContactPhone) + "',";
+
+                PaymentInfoType paymentInfo = gtdRes.PaymentTransactionDetails.PaymentInfo;
+
+                sql += "'" + safeSQL(paymentInfo.ReceiptID) + "',";
+                sql += "'" + safeSQL(paymentInfo.PaymentType.ToString()) + "',";
+                sql += "'" + safeSQL(paymentInfo.PaymentDate.ToString()) + "',";
+
+                if (paymentInfo.GrossAmount != null)
+                {
+                    sql += "'" + safeSQL(paymentInfo.GrossAmount.Value) + "',";
+                }
+                else
+                {
+                    sql += "'0.00',";
+                }
+
+                if (paymentInfo.GrossAmount != null)
+                {
+                    sql += "'" + safeSQL(paymentInfo.GrossAmount.currencyID.ToString()) + "',";
+                }
+                else
+                {
+                    sql += "'',";
+                }
+
+                if (paymentInfo.FeeAmount != null)
+                {
+                    sql += "'" + safeSQL(paymentInfo.FeeAmount.Value) + "',";
+                }
+                else
+                {
+                    sql += "'0.00',";
+                }
+
+                if (paymentInfo.SettleAmount != null)
+                {
+                    sql += "'" + safeSQL(paymentInfo.SettleAmount.Value) + "',";
+                }
+                else
+                {
+                    sql += "'0.00',";
+                }
+
+                if (paymentInfo.TaxAmount != null)
+                {
+                    sql += "'" + safeSQL(paymentInfo.TaxAmount.Value) + "',";
+                }
+                else
+                {
+                    sql += "'0.00',";
+                }
+
+                PaymentItemInfoType paymentItemInfo = gtdRes.PaymentTransactionDetails.PaymentItemInfo;
+
+                sql += "'" + safeSQL(paymentItemInfo.InvoiceID) + "',";
+                sql += "'" + safeSQL(paymentItemInfo.Custom) + "',";
+                sql += "'" + safeSQL(paymentItemInfo.Memo) + "',";
+                if (paymentItemInfo.Auction != null)
+                    sql += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PaymentItemInfo.Auction.BuyerID) + "'";
+                else
+                    sql += "''";
+
+                if (paymentItemInfo.PaymentItem != null)
+                {
+                    foreach (PaymentItemType paymentItem in paymentItemInfo.PaymentItem)
+                    {
+                        string itemSQL = "INSERT INTO PaymentItemType (TransactionID,Name,Num,Quantity,Amount) VALUES (";
+
+                        itemSQL += "'" + safeSQL(gtdRes.PaymentTransactionDetails.PaymentInfo.TransactionID) + "',";
+
+                        if (paymentItem.Name != null)
+                            itemSQL += "'" + safeSQL(paymentItem.Name) + "',";
+                        else
+                            itemSQL += "'',";
+
+                        if (paymentItem.Number != null)
+                            itemSQL += "'" + safeSQL(paymentItem.Number) + "',";
+                        else
+                            itemSQL += "'',";
+
+                        if (paymentItem.Quantity != null)
+                            itemSQL += "'" + safeSQL(paymentItem.Quantity) + "',";
+                        else
+                            itemSQL += "'',";
+
+                        if (paymentItem.Amount != null)
+                            itemSQL += "'" + safeSQL(paymentItem.Amount.Value) + "'";
+                        else
+                            itemSQL += "'0.00'";
+
+                        itemSQL += ")";
+
+                        DataTable itemReturn = queryDB(itemSQL);
+                    }
+                }
+
+                sql += ")";
+
+                DataTable pptDTReturn = queryDB(sql);
+            }
+        }
+
+        private void downloadOrders(DateTime startDate)
+        {
+            TransactionSearchReq transSearchReq = new TransactionSearchReq();
+            TransactionSearchRequestType transSearchReqType = new TransactionSearchRequestType();
+            TransactionSearchResponseType transSearchRes = new TransactionSearchResponseType();
+
+            transSearchReqType.Version = "2.20";
+            transSearchReqType.StartDate = startDate;
+            transSearchReqType.TransactionClass = PaymentTransactionClassCodeType.Received;
+            transSearchReqType.TransactionClassSpecified = true;
+            transSearchReqType.Status = PaymentTransactionStatusCodeType.Success;
+            transSearchReq.TransactionSearchRequest = new TransactionSearchRequestType();
+            transSearchReq.TransactionSearchRequest = transSearchReqType;
+
+            PayPalAPISoapBinding service = new PayPalAPISoapBinding();
+            UserIdPasswordType credentials = new UserIdPasswordType();
+            credentials.Username = @"API_USERNAME";
+            credentials.Password = @"API_PASSWORD";
+            credentials.Signature = @"API_SIGNATURE";
+            credentials.Subject = paypalLogin;
+
+            service.Url = @"https://api-3t.paypal.com/2.0/";
+            service.RequesterCredentials = new CustomSecurityHeaderType();
+            service.RequesterCredentials.Credentials = new UserIdPasswordType();
+            service.RequesterCredentials.Credentials = credentials;
+
+            transSearchRes = service.TransactionSearch(transSearchReq);
+
+            if (transSearchRes.PaymentTransactions != null)
+            {
+                numberTransactions = transSearchRes.PaymentTransactions.Length;
+
+                setupProgressBar(numberTransactions);
+
+                for (int i = 0; i < numberTransactions; i++)
+                {
+                    changeProgressBar(i);
+                    SetText("Downloading Transaction " + (i + 1) + " of " + numberTransactions);
+                    getTransactionDetails(transSearchRes.PaymentTransactions[i].TransactionID);
+                }
+
+                visibilityProgressbar(false);
+                SetText(numberTransactions + " Transaction(s) Downloaded (" + System.DateTime.Now.ToLongTimeString() + ")");
+            }
+            else
+            {
+                if (transSearchRes.Ack.ToString() == "Failure")
+                {
+                    MessageBox.Show(transSearchRes.Errors[0].LongMessage, transSearchRes.Errors[0].ShortMessage, MessageBoxButtons.OK);
+                    SetText("Check your configuration (" + System.DateTime.Now.ToLongTimeString() + ")");
+                }
+                else
+                {
+                    SetText("No new transactions to download (" + System.DateTime.Now.ToLongTimeString() + ")");
+                }
+            }
+
+        }
+        #endregion
+
+        #region Paypal Order Section
+
+        public string safeSQL(string SQL)
+        {
+            if (SQL != null)
+            {
+                SQL = SQL.Replace('"', '"');
+                SQL = SQL.Replace('\'', '`');
+                SQL = SQL.Replace(@"\", @"\\");
+            }
+            return SQL;
+        }
+
+        #endregion
+        #region Details Download Time
+
+        private void tDownload_Tick(object sender, EventArgs e)
+        {
+            if (paypalLogin != null && paypalLogin.Length > 0)
+            {
+                if (currentlyDownloading == false)
+                {
+                    if (!bgwDownload.IsBusy)
+                    {
+                        bgwDownload.RunWorkerAsync();
+                    }
+                }
+            }
+        }
+
+        
+        private void visibilityProgressbar(bool show)
+        {
+            if (this.pbarCurrentStatus.InvokeRequired)
+            {
+                SetVisibilityProgressbar d = new SetVisibilityProgressbar(visibilityProgressbar);
+                this.Invoke(d, new object[] { show });
+            }
+            else
+            {
+                this.pbarCurrentStatus.Visible = show;
+            }
+        }
+        private void changeProgressBar(int i)
+        {
+            if (this.pbarCurrentStatus.InvokeRequired)
+            {
+                SetChangeProgressBar d = new SetChangeProgressBar(changeProgressBar);
+                this.Invoke(d, new object[] { i });
+            }
+            else
+            {
+                this.pbarCurrentStatus.Value = i;
+            }
+        }
+
+        private void setupProgressBar(int numberTransactions)
+        {
+            if (this.pbarCurrentStatus.InvokeRequired)
+            {
+                SetProgressBar d = new SetProgressBar(setupProgressBar);
+                this.Invoke(d, new object[] { numberTransactions });
+            }
+            else
+            {
+                this.pbarCurrentStatus.Minimum = 0;
+                this.pbarCurrentStatus.Maximum = numberTransactions;
+                this.pbarCurrentStatus.Visible = true;
+            }
+        }
+
+        private void SetText(string text)
+        {
+            if (this.lStatus.InvokeRequired)
+            {
+                SetTextCallback d = new SetTextCallback(SetText);
+                this.Invoke(d, new object[] { text });
+            }
+            else
+            {
+                this.lStatus.Text = text;
+            }
+        }
+
+        private void bgwDownload_DoWork(object sender, DoWorkEventArgs e)
+        {
+            if (currentlyDownloading == false)
+            {
+                DateTime lastDownload;
+                if (everDownloaded == false)
+                {
+                    lastDownload = System.DateTime.Now.AddMinutes(-30);
+                    dtLastDownloaded = lastDownload;
+                    everDownloaded = true;
+                }
+                else
+                {
+                    lastDownload = dtLastDownloaded;
+                    dtLastDownloaded = System.DateTime.Now;
+                }
+
+                ArrayList saveConfig = readDB("UPDATE configs SET lastDownloaded = '" + dtLastDownloaded.ToString() + "'");
+
+                SetText("Searching for new transactions");
+
+                currentlyDownloading = true;
+                downloadOrders(lastDownload);
+                currentlyDownloading = false;
+            }
+
+            showData();
+        }
+
+        private void refreshDGV(DataTable dt)
+        {
+            if (this.pbarCurrentStatus.InvokeRequired)
+            {
+                SetRefreshDGV d = new SetRefreshDGV(refreshDGV);
+                this.Invoke(d, new object[] { dt });
+            }
+            else
+            {
+                dgvTransactions.Columns.Clear();
+                dgvTransactions.DataSource = dt;
+
+                dgvTransactions.Columns["TransactionID"].Visible = false;
+                dgvTransactions.Columns["ID"].Visible = false;
+
+                dgvTransactions.Columns["PaymentDate"].HeaderText = "Date";
+                dgvTransactions.Columns["GrossAmount"].HeaderText = "Amount";
+                dgvTransactions.Columns["FeeAmount"].HeaderText = "Fee";
+
+                dgvTransactions.Columns["PaymentDate"].Width = 116;
+                dgvTransactions.Columns["GrossAmount"].Width = 78;
+                dgvTransactions.Columns["FeeAmount"].Width = 58;
+
+                DataGridViewImageColumn imageDetailsCol = new DataGridViewImageColumn();
+                imageDetailsCol.Name = "Details";
+                imageDetailsCol.HeaderText = "Details";
+                imageDetailsCol.Image = paypal.Properties.Resources.DetailsLink;
+                imageDetailsCol.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                dgvTransactions.Columns.Insert(7, imageDetailsCol);
+
+                DataGridViewImageColumn imagePrintCol = new DataGridViewImageColumn();
+                imagePrintCol.Name = "Print";
+                imagePrintCol.HeaderText = "Print";
+                imagePrintCol.Image = paypal.Properties.Resources.print;
+                imagePrintCol.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                dgvTransactions.Columns.Insert(8, imagePrintCol);
+
+                dgvTransactions.Columns["Details"].Width = 44;
+                dgvTransactions.Columns["Print"].Width = 44;
+            }
+        }
+
+        private void bgwDGV_DoWork(object sender, DoWorkEventArgs e)
+        {
+            showData();
+        }
+        #endregion
+
+        #region Printing Section
+        private bool printLabel(string returnAddress, string Address, string item, string buyerId, string transactionId)
+        {
+            if (DymoAddIn.Open(System.Windows.Forms.Application.StartupPath + "/media/label.lwl"))
+            {
+                SetupLabelObject();
+                SetupLabelWriterSelection(false);
+                DymoLabels.SetField("Return Address", returnAddress);
+                DymoLabels.SetField("Address", Address);
+                if (showItem)
+                {
+                    DymoLabels.SetField("item", item);
+                }
+                else
+                {
+                    DymoLabels.SetField("item", "");
+                }
+                if (showBuyerId)
+                {
+                    DymoLabels.SetField("buyerid", buyerId);
+                }
+                else
+                {
+                    DymoLabels.SetField("buyerid", "");
+                }
+                if (showTransactionId)
+                {
+                    DymoLabels.SetField("transactionId", transactionId);
+                }
+                else
+                {
+                    DymoLabels.SetField("transactionId", "");
+                }
+                DymoLabels.SetImageFile("Logo", logoLocation);
+                DymoLabels.SetField("Logo", logoLocation);
+                DymoAddIn.StartPrintJob();
+                DymoAddIn.Print2(1, false, TrayCmb.SelectedIndex);
+                DymoAddIn.EndPrintJob();
+
+                return true;
+            }
+
+            return false;
+        }
+
+        private void printTheLabel(string id, string returnAddress, string address, string itemString, string buyerId, string transactionId)
+        {
+            if (printLabel(returnAddress, address, itemString, buyerId, transactionId))
+            {
+                ArrayList savePrinted = readDB("UPDATE transactions SET Printed = True WHERE ID = " + id);
+            }
+            else
+            {
+                Console.WriteLine("Could not print Label!");
+            }
+        }
+
+        private void SetupLabelObject()
+        {
+            // Setup LabelObject ComboNox
+            ObjectNameCmb.Items.Clear();
+            string s = DymoLabels.GetObjectNames(true);
+            if (s != null)
+            {
+                int n = s.IndexOf('|');
+                while (n >= 0)
+                {
+                    ObjectNameCmb.Items.Add(s.Substring(0, n));
+                    s = s.Remove(0, n + 1);
+                    n = s.IndexOf('|');
+                }
+                if (s.Length > 0) ObjectNameCmb.Items.Add(s);
+                ObjectNameCmb.SelectedIndex = 0;
+            }
+        }
+
+        // Initializes the Printer combo box with the names of the installed printers.
+        private void SetupLabelWriterSelection(bool InitCmb)
+        {
+            if (InitCmb)
+            {
+                LabelWriterCmb.Items.Clear();
+
+                string s = DymoAddIn.GetDymoPrinters();
+                if (s != null)
+                {
+                    int n = s.IndexOf('|');
+                    while (n >= 0)
+                    {
+                        LabelWriterCmb.Items.Add(s.Substring(0, n));
+                        s = s.Remove(0, n + 1);
+                        n = s.IndexOf('|');
+                    }
+                    if (s.Length > 0) LabelWriterCmb.Items.Add(s);
+
+                    LabelWriterCmb.SelectedIndex = LabelWriterCmb.Items.IndexOf(DymoAddIn.GetCurrentPrinterName());
+                }
+            }
+
+            // Update the Paper Bin
+            TrayCmb.Enabled = DymoAddIn.IsTwinTurboPrinter(LabelWriterCmb.Text);
+            if (TrayCmb.Enabled)
+            {
+                switch (DymoAddIn.GetCurrentPaperTray())
+                {
+                    case 0:
+                        TrayCmb.SelectedIndex = 0;
+                        break;
+                    case 1:
+                        TrayCmb.SelectedIndex = 1;
+                        break;
+                    case 2:
+                        TrayCmb.SelectedIndex = 2;
+                        break;
+                    default:
+                        TrayCmb.SelectedIndex = 2;
+                        break;
+                }
+            }
+        }
+
+        private void tPrint_Tick(object sender, EventArgs e)
+        {
+            if (currentlyPrinting == false)
+            {
+                if (!bgwPrint.IsBusy)
+                {
+                    bgwPrint.RunWorkerAsync();
+                }
+            }
+        }
+
+        private void bgwPrint_DoWork(object sender, DoWorkEventArgs e)
+        {
+            currentlyPrinting = true;
+
+            ArrayList printInfo = readDB("SELECT ID,Name,Street1,Street2,CityName,StateOrProvince,Postalcode,TransactionID,BuyerId,Country,CountryName FROM transactions WHERE Printed = False ORDER BY ID");
+            if (printInfo.Count != 0)
+            {
+                string fulladdress = "";
+
+                Array vals = (Array)printInfo[0];
+                string transactionId = vals.GetValue(7).ToString();
+
+                ArrayList itemCount = readDB("SELECT Name FROM PaymentItemType WHERE TransactionID='" + safeSQL(transactionId) + "'");
+
+
+                string itemString = "";
+                string itemCountString = itemCount.Count.ToString();
+                for (int count = 0; count < itemCount.Count; count++)
+                {
+                    Array itemVals = (Array)itemCount[count];
+
+                    if (count == 0)
+                    {
+                        itemString = itemVals.GetValue(0).ToString();
+                    }
+                }
+
+
+                if (itemCount.Count > 1)
+                {
+                    itemString = itemString + " (" + itemCountString + " items)";
+                }
+
+
+                fulladdress = fulladdress + vals.GetValue(1).ToString() + System.Environment.NewLine;
+                fulladdress = fulladdress + vals.GetValue(2).ToString() + System.Environment.NewLine;
+                fulladdress = fulladdress + vals.GetValue(3).ToString() + System.Environment.NewLine;
+                fulladdress = fulladdress + vals.GetValue(4).ToString() + System.Environment.NewLine;
+                fulladdress = fulladdress + vals.GetValue(5).ToString() + System.Environment.NewLine;
+                fulladdress = fulladdress + vals.GetValue(6).ToString() + System.Environment.NewLine;
+                fulladdress = fulladdress + vals.GetValue(10).ToString() + System.Environment.NewLine;
+
+                SetPrintTheLabel d = new SetPrintTheLabel(printTheLabel);
+                this.Invoke(d, new object[] { vals.GetValue(0).ToString(), returnAddress, fulladdress, itemString.Trim(), vals.GetValue(8).ToString(), transactionId }); 
+            }
+
+            currentlyPrinting = false;
+        }
+        #endregion
+
+        #region Configuration Section
+        private void bConfiguration_Click(object sender, EventArgs e)
+        {
+            fConfig = null;
+            fConfig = new fConfiguration();
+            fConfig.Show();
+        }
+
+        bool loadConfig()
+        {
+            ArrayList configFile = readDB("SELECT paypalLogin,returnAddress,logo,lastDownloaded,printingPaused,downloadsPaused,showBuyerId,showItem,showTransactionId FROM configs WHERE paypalLogin <> ''");
+
+            if (configFile.Count != 0)
+            {
+                Array vals = (Array)configFile[0];
+
+                paypalLogin = vals.GetValue(0).ToString();
+                returnAddress = vals.GetValue(1).ToString();
+                logoLocation = vals.GetValue(2).ToString();
+                printingPaused = (bool)vals.GetValue(4);
+                downloadsPaused = (bool)vals.GetValue(5);
+                showItem = (bool)vals.GetValue(7);
+                showBuyerId = (bool)vals.GetValue(6);
+                showTransactionId = (bool)vals.GetValue(8);
+
+                if (downloadsPaused)
+                {
+                    bPauseDownloads.Text = "Resume Downloads";
+                    tDownload.Enabled = false;
+                
+                }
+
+                if (printingPaused)
+                {
+                    bPausePrinting.Text = "Resume Printing";
+                    tPrint.Enabled = false;
+
+                }
+
+                if (vals.GetValue(3).ToString() == "" || vals.GetValue(3).ToString() == null)
+                {
+                    everDownloaded = false;
+                }
+                else
+                {
+                    everDownloaded = true;
+                    dtLastDownloaded = (DateTime)vals.GetValue(3);
+                }
+
+                if (logoLocation == "" || logoLocation == null)
+                {
+                    logoLocation = System.Windows.Forms.Application.StartupPath + "\\media\\logos\\Miscellaneous\\Mcycle.BMP";
+                }
+                else
+                {
+                    logoLocation = logoLocation.Replace(@"\\", @"\"); 
+                }
+
+                if (returnAddress == "" || returnAddress == null)
+                {
+                    returnAddress =
+                     "Example Traders" + System.Environment.NewLine +
+                     "1 Sample Street, Sampleton AB1 2CD" + System.Environment.NewLine +
+                     "Telephone 01632 960000";
+                }
+
+                return true;
+            }
+            return false;
+        }
+
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            ArrayList saveConfig = readDB("UPDATE configs SET paypalLogin='" + safeSQL(paypalLogin) + "',returnAddress = '" + safeSQL(returnAddress) + "',logo='" + safeSQL(logoLocation) + "',printingPaused=" + printingPaused + ",downloadsPaused=" + downloadsPaused + ",showBuyerId=" + showBuyerId + ",showItem=" + showItem + ",showTransactionId=" + showTransactionId);
+        }
+
+        private void bPauseDownloads_Click(object sender, EventArgs e)
+        {
+            if (downloadsPaused == false)
+            {
+                downloadsPaused = true;
+                bPauseDownloads.Text = "Resume Downloads";
+                tDownload.Enabled = false;
+            }
+            else
+            {
+                downloadsPaused = false;
+                bPauseDownloads.Text = "Pause Downloads";
+                tDownload.Enabled = true;
+            }
+        }
+        #endregion
+
+        private void dgvTransactions_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+
+            if (e.ColumnIndex == 8)
+            {
+                string ID = dgvTransactions[0, e.RowIndex].Value.ToString();
+                
+
+                currentlyPrinting = true;
+                ArrayList printInfo = readDB("SELECT ID,Name,Street1,Street2,CityName,StateOrProvince,Postalcode,TransactionID,BuyerId,Country,CountryName FROM transactions WHERE ID = " + ID);
+                if (printInfo.Count != 0)
+                {
+                    string fulladdress = "";
+
+                    Array vals = (Array)printInfo[0];
+                    string transactionId = vals.GetValue(7).ToString();
+
+                    ArrayList itemCount = readDB("SELECT Name FROM PaymentItemType WHERE TransactionID='" + safeSQL(transactionId) + "'");
+
+
+                    string itemString = "";
+                    string itemCountString = itemCount.Count.ToString();
+                    for (int count = 0; count < itemCount.Count; count++)
+                    {
+                        Array itemVals = (Array)itemCount[count];
+
+                        if (count == 0)
+                        {
+                            itemString = itemVals.GetValue(0).ToString();
+                        }
+                    }
+
+
+                    if (itemCount.Count > 1)
+                    {
+                        itemString = itemString + " (+" + itemCountString + " items)";
+                    }
+
+
+                    fulladdress = fulladdress + vals.GetValue(1).ToString() + System.Environment.NewLine;
+                    fulladdress = fulladdress + vals.GetValue(2).ToString() + System.Environment.NewLine;
+                    fulladdress = fulladdress + vals.GetValue(3).ToString() + System.Environment.NewLine;
+                    fulladdress = fulladdress + vals.GetValue(4).ToString() + System.Environment.NewLine;
+                    fulladdress = fulladdress + vals.GetValue(5).ToString() + System.Environment.NewLine;
+                    fulladdress = fulladdress + vals.GetValue(6).ToString() + System.Environment.NewLine;
+                    fulladdress = fulladdress + vals.GetValue(10).ToString() + System.Environment.NewLine;
+
+
+                    printLabel(returnAddress, fulladdress, itemString, vals.GetValue(8).ToString(), transactionId);
+                }
+                currentlyPrinting = false;
+            }
+
+            if (e.ColumnIndex == 7)
+            {
+                string ID = dgvTransactions[0, e.RowIndex].Value.ToString();
+
+                ArrayList orderInfo = readDB("SELECT TransactionID,GrossAmount,GrossAmountID,FeeAmount,PaymentDate,Name,Street1,Street2,CityName,StateOrProvince,Postalcode,BuyerId,Country,CountryName FROM transactions WHERE ID = " + ID);
+                if (orderInfo.Count != 0)
+                {
+                    Array vals = (Array)orderInfo[0];
+                    string transactionId = (string)vals.GetValue(0).ToString();
+
+                    DataTable itemsInOrder = queryDB("SELECT Num,Name FROM PaymentItemType WHERE TransactionID='" + safeSQL(transactionId) + "'");
+
+                    details detailsForm = new details();
+                    detailsForm.Show();
+
+                    detailsForm.lTotalAmount.Text = String.Format("{0:C}", (decimal)vals.GetValue(1));
+                    detailsForm.lFeeAmount.Text = String.Format("{0:C}", (decimal)vals.GetValue(3));
+                    decimal net = ((decimal)vals.GetValue(1) - (decimal)vals.GetValue(3));
+                    detailsForm.lNetAmount.Text = String.Format("{0:C}", net);
+                    detailsForm.lDateTime.Text = vals.GetValue(4).ToString();
+                    string fulladdress = "";
+                    fulladdress = fulladdress + vals.GetValue(5).ToString() + System.Environment.NewLine;
+                    if (vals.GetValue(6).ToString().Length > 0)
+                    {
+                        fulladdress = fulladdress + vals.GetValue(6).ToString() + System.Environment.NewLine;
+                    }
+                    if (vals.GetValue(7).ToString().Length > 0)
+                    {
+                        fulladdress = fulladdress + vals.GetValue(7).ToString() + System.Environment.NewLine;
+                    }
+                    if (vals.GetValue(8).ToString().Length > 0)
+                    {
+                        fulladdress = fulladdress + vals.GetValue(8).ToString() + System.Environment.NewLine;
+                    }
+                    if (vals.GetValue(9).ToString().Length > 0)
+                    {
+                        fulladdress = fulladdress + vals.GetValue(9).ToString() + System.Environment.NewLine;
+                    }
+                    if (vals.GetValue(10).ToString().Length > 0)
+                    {
+                        fulladdress = fulladdress + vals.GetValue(10).ToString() + System.Environment.NewLine;
+                    }
+                    if (vals.GetValue(13).ToString().Length > 0)
+                    {
+                        fulladdress = fulladdress + vals.GetValue(13).ToString();
+                    }
+
+                    detailsForm.lPostalAddress.Text = fulladdress;
+                    detailsForm.lEbayBuyerID.Text = vals.GetValue(11).ToString();
+
+                    detailsForm.dgvItems.DataSource = itemsInOrder;
+                    detailsForm.dgvItems.Columns["Num"].HeaderText = "Item #";
+                    detailsForm.dgvItems.Columns["Num"].Width = 80;
+                    detailsForm.dgvItems.Columns["Name"].HeaderText = "Item Title";
+                }
+            }
+        }
+
+        private void bPausePrinting_Click(object sender, EventArgs e)
+        {
+            if (printingPaused == false)
+            {
+                printingPaused = true;
+                bPausePrinting.Text = "Resume Printing";
+                tPrint.Enabled = false;
+            }
+            else
+            {
+                printingPaused = false;
+                bPausePrinting.Text = "Pause Printing";
+                tPrint.Enabled = true;
+            }
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            if ((string)bShowHideSearch.Tag == "visible")
+            {
+                tableLayoutPanel1.RowStyles[2].Height = 0f;
+                bShowHideSearch.Tag = "hidden";
+                bShowHideSearch.Text = "Show Search";
+                
+                
+            }
+            else if ((string)bShowHideSearch.Tag == "hidden")
+            {
+                tableLayoutPanel1.RowStyles[2].Height = 83f;
+                bShowHideSearch.Tag = "visible";
+                bShowHideSearch.Text = "Hide Search";
+            }
+        }
+
+        private void bSearch_Click(object sender, EventArgs e)
+        {
+
+            searchSQL = " WHERE (PaymentDate >= #" + dtpFromDate.Value.Month + "/" + dtpFromDate.Value.Day + "/" + dtpFromDate.Value.Year + " 00:00:00# AND PaymentDate <= #" + dtpToDate.Value.Month + "/" + dtpToDate.Value.Day + "/" + dtpToDate.Value.Year + " 23:59:59#)";
+            searchTOP = "";
+
+            if (tbLookFor.Text != "")
+            {
+                searchSQL += " AND ";
+
+                string lookIn = cbIn.Text;
+
+
+                if (lookIn == "Transaction ID")
+                {
+                    searchSQL += " TransactionID LIKE '%" + safeSQL(tbLookFor.Text) + "%'";
+                }
+
+                if (lookIn == "First Name")
+                {
+                    searchSQL += " FirstName LIKE '%" + safeSQL(tbLookFor.Text) + "%'";
+                }
+
+                if (lookIn == "Last Name")
+                {
+                    searchSQL += " LastName LIKE '%" + safeSQL(tbLookFor.Text) + "%'";
+                }
+
+                if (lookIn == "Email")
+                {
+                    searchSQL += " Payer LIKE '%" + safeSQL(tbLookFor.Text) + "%'";
+                }
+
+                if (lookIn == "Postal Code")
+                {
+                    searchSQL += " PostalCode LIKE '%" + safeSQL(tbLookFor.Text) + "%'";
+                }
+
+
+            }
+
+            showData();
+        }
+
+        private void bShowAll_Click(object sender, EventArgs e)
+        {
+            searchTOP = "";
+            searchSQL = "";
+            showData();
+        }
+
+        private void button1_Click_1(object sender, EventArgs e)
+        {
+            fSetupWizard fSetupForm = new fSetupWizard();
+            fSetupForm.Show();
+        }
+
+        private void bShowLast100_Click(object sender, EventArgs e)
+        {
+            searchTOP = " TOP 100";
+            searchSQL = "";
+            showData();
         }
     }
 }
