@@ -174,7 +174,7 @@ namespace paypal
             this.bShowHideSearch.Tag = "visible";
             this.bShowHideSearch.Text = "Hide Search";
             this.bShowHideSearch.UseVisualStyleBackColor = true;
-            this.bShowHideSearch.Click += new System.EventHandler(this.button1_Click);
+            this.bShowHideSearch.Click += new System.EventHandler(this.bShowHideSearch_Click);
             // 
             // bPausePrinting
             // 

@@ -1011,7 +1011,7 @@ namespace paypal
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void bShowHideSearch_Click(object sender, EventArgs e)
         {
             if ((string)bShowHideSearch.Tag == "visible")
             {
@@ -1080,7 +1080,7 @@ namespace paypal
             showData();
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void bSetupWizard_Click(object sender, EventArgs e)
         {
             fSetupWizard fSetupForm = new fSetupWizard();
             fSetupForm.Show();
