@@ -748,14 +748,14 @@ namespace paypal
                 Array vals = (Array)printInfo[0];
                 string transactionId = vals.GetValue(7).ToString();
 
-                ArrayList itemCount = readDB("SELECT Name FROM PaymentItemType WHERE TransactionID='" + safeSQL(transactionId) + "'");
+                ArrayList itemList = readDB("SELECT Name FROM PaymentItemType WHERE TransactionID='" + safeSQL(transactionId) + "'");
 
 
                 string itemString = "";
-                string itemCountString = itemCount.Count.ToString();
-                for (int count = 0; count < itemCount.Count; count++)
+                string itemCountString = itemList.Count.ToString();
+                for (int count = 0; count < itemList.Count; count++)
                 {
-                    Array itemVals = (Array)itemCount[count];
+                    Array itemVals = (Array)itemList[count];
 
                     if (count == 0)
                     {
@@ -764,7 +764,7 @@ namespace paypal
                 }
 
 
-                if (itemCount.Count > 1)
+                if (itemList.Count > 1)
                 {
                     itemString = itemString + " (" + itemCountString + " items)";
                 }
@@ -901,14 +901,14 @@ namespace paypal
                     Array vals = (Array)printInfo[0];
                     string transactionId = vals.GetValue(7).ToString();
 
-                    ArrayList itemCount = readDB("SELECT Name FROM PaymentItemType WHERE TransactionID='" + safeSQL(transactionId) + "'");
+                    ArrayList itemList = readDB("SELECT Name FROM PaymentItemType WHERE TransactionID='" + safeSQL(transactionId) + "'");
 
 
                     string itemString = "";
-                    string itemCountString = itemCount.Count.ToString();
-                    for (int count = 0; count < itemCount.Count; count++)
+                    string itemCountString = itemList.Count.ToString();
+                    for (int count = 0; count < itemList.Count; count++)
                     {
-                        Array itemVals = (Array)itemCount[count];
+                        Array itemVals = (Array)itemList[count];
 
                         if (count == 0)
                         {
@@ -917,7 +917,7 @@ namespace paypal
                     }
 
 
-                    if (itemCount.Count > 1)
+                    if (itemList.Count > 1)
                     {
                         itemString = itemString + " (+" + itemCountString + " items)";
                     }
