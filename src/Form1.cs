@@ -373,13 +373,13 @@ namespace paypal
 
                         itemSQL += ")";
 
-                        DataTable itemReturn = queryDB(itemSQL);
+                        queryDB(itemSQL);
                     }
                 }
 
                 sql += ")";
 
-                DataTable pptDTReturn = queryDB(sql);
+                queryDB(sql);
             }
         }
 
@@ -544,7 +544,7 @@ namespace paypal
                     dtLastDownloaded = System.DateTime.Now;
                 }
 
-                ArrayList saveConfig = readDB("UPDATE configs SET lastDownloaded = '" + dtLastDownloaded.ToString() + "'");
+                readDB("UPDATE configs SET lastDownloaded = '" + dtLastDownloaded.ToString() + "'");
 
                 SetText("Searching for new transactions");
 
@@ -653,7 +653,7 @@ namespace paypal
         {
             if (printLabel(returnAddress, address, itemString, buyerId, transactionId))
             {
-                ArrayList savePrinted = readDB("UPDATE transactions SET Printed = True WHERE ID = " + id);
+                readDB("UPDATE transactions SET Printed = True WHERE ID = " + id);
             }
             else
             {
@@ -860,7 +860,7 @@ namespace paypal
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            ArrayList saveConfig = readDB("UPDATE configs SET paypalLogin='" + safeSQL(paypalLogin) + "',returnAddress = '" + safeSQL(returnAddress) + "',logo='" + safeSQL(logoLocation) + "',printingPaused=" + printingPaused + ",downloadsPaused=" + downloadsPaused + ",showBuyerId=" + showBuyerId + ",showItem=" + showItem + ",showTransactionId=" + showTransactionId);
+            readDB("UPDATE configs SET paypalLogin='" + safeSQL(paypalLogin) + "',returnAddress = '" + safeSQL(returnAddress) + "',logo='" + safeSQL(logoLocation) + "',printingPaused=" + printingPaused + ",downloadsPaused=" + downloadsPaused + ",showBuyerId=" + showBuyerId + ",showItem=" + showItem + ",showTransactionId=" + showTransactionId);
         }
 
         private void bPauseDownloads_Click(object sender, EventArgs e)
@@ -945,7 +945,7 @@ namespace paypal
                 if (orderInfo.Count != 0)
                 {
                     Array vals = (Array)orderInfo[0];
-                    string transactionId = (string)vals.GetValue(0).ToString();
+                    string transactionId = vals.GetValue(0).ToString();
 
                     DataTable itemsInOrder = queryDB("SELECT Num,Name FROM PaymentItemType WHERE TransactionID='" + safeSQL(transactionId) + "'");
 
