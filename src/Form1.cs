@@ -229,12 +229,11 @@ namespace paypal
             if (exists.Count == 0)
             {
                 GetTransactionDetailsRequestType gtdReq = new GetTransactionDetailsRequestType();
-                GetTransactionDetailsResponseType gtdRes = new GetTransactionDetailsResponseType();
+                GetTransactionDetailsResponseType gtdRes;
                 GetTransactionDetailsReq gtdr = new GetTransactionDetailsReq();
                 gtdReq.Version = "2.20";
                 gtdReq.TransactionID = transactionId;
 
-                gtdr.GetTransactionDetailsRequest = new GetTransactionDetailsRequestType();
                 gtdr.GetTransactionDetailsRequest = gtdReq;
 
                 PayPalAPISoapBinding service = new PayPalAPISoapBinding();
@@ -246,7 +245,6 @@ namespace paypal
 
                 service.Url = @"https://api-3t.paypal.com/2.0/";
                 service.RequesterCredentials = new CustomSecurityHeaderType();
-                service.RequesterCredentials.Credentials = new UserIdPasswordType();
                 service.RequesterCredentials.Credentials = credentials;
 
                 gtdRes = service.GetTransactionDetails(gtdr);
@@ -387,14 +385,13 @@ namespace paypal
         {
             TransactionSearchReq transSearchReq = new TransactionSearchReq();
             TransactionSearchRequestType transSearchReqType = new TransactionSearchRequestType();
-            TransactionSearchResponseType transSearchRes = new TransactionSearchResponseType();
+            TransactionSearchResponseType transSearchRes;
 
             transSearchReqType.Version = "2.20";
             transSearchReqType.StartDate = startDate;
             transSearchReqType.TransactionClass = PaymentTransactionClassCodeType.Received;
             transSearchReqType.TransactionClassSpecified = true;
             transSearchReqType.Status = PaymentTransactionStatusCodeType.Success;
-            transSearchReq.TransactionSearchRequest = new TransactionSearchRequestType();
             transSearchReq.TransactionSearchRequest = transSearchReqType;
 
             PayPalAPISoapBinding service = new PayPalAPISoapBinding();
@@ -406,7 +403,6 @@ namespace paypal
 
             service.Url = @"https://api-3t.paypal.com/2.0/";
             service.RequesterCredentials = new CustomSecurityHeaderType();
-            service.RequesterCredentials.Credentials = new UserIdPasswordType();
             service.RequesterCredentials.Credentials = credentials;
 
             transSearchRes = service.TransactionSearch(transSearchReq);
@@ -789,7 +785,6 @@ namespace paypal
         #region Configuration Section
         private void bConfiguration_Click(object sender, EventArgs e)
         {
-            fConfig = null;
             fConfig = new fConfiguration();
             fConfig.Show();
         }
