@@ -445,7 +445,6 @@ namespace paypal
         {
             if (SQL != null)
             {
-                SQL = SQL.Replace('"', '"');
                 SQL = SQL.Replace('\'', '`');
                 SQL = SQL.Replace(@"\", @"\\");
             }
