@@ -658,7 +658,7 @@ namespace paypal
 
         private void SetupLabelObject()
         {
-            // Setup LabelObject ComboNox
+            // Setup LabelObject ComboBox
             ObjectNameCmb.Items.Clear();
             string s = DymoLabels.GetObjectNames(true);
             if (s != null)
